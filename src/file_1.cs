@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class iniciarjogo : MonoBehaviour {
+
+	void Start () {
+        Application.LoadLevel("menu1");
+	}
+}
