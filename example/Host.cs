@@ -40,7 +40,7 @@ public static class Host
         Build(Application.loadedLevelName);
     }
 
-    public static void Build(string level)
+    static void Build(string level)
     {
         if (level == "menu1")
         {
