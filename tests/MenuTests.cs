@@ -132,7 +132,8 @@ public class MenuTests : SceneTest
     [InlineData("goB", 3, "circuito53")]
     public void Championship_saves_the_circuit_of_the_car(string button, int car, string fase)
     {
-        foreach (var racer in new[] { "player1", "katagrama", "mapicela", "gamati" })
+        var racers = new[] { "player1", "katagrama", "mapicela", "gamati" };
+        foreach (var racer in racers)
             PlayerPrefs.SetInt(racer, 5);
         Host.Boot();
         for (var i = 1; i < car; i++)
@@ -142,7 +143,7 @@ public class MenuTests : SceneTest
 
         Assert.Equal(fase, PlayerPrefs.GetString("fase"));
         Showing("loading chamar_ads", "itenschamp");
-        foreach (var racer in new[] { "player1", "katagrama", "mapicela", "gamati" })
+        foreach (var racer in racers)
             Assert.Equal(0, PlayerPrefs.GetInt(racer));
     }
 
