@@ -51,6 +51,7 @@ public class pontosmenu : MonoBehaviour {
    
 	void Update () {
 
+        zerar();
         resultado = PlayerPrefs.GetInt("pts");
         if (resultado >= 0 && resultado <= 99)
         {

@@ -12,6 +12,11 @@ public class ScoreTests : SceneTest
         Host.Boot();
 
         ShowingOnly(digit, "c1 d2 u0");
+
+        Host.Command("nextcar");
+        Host.Command("buycar");
+
+        ShowingOnly(digit, "c0 d9 u0");
     }
 
     [Theory]
